@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GTPause : MonoBehaviour {
+
+    public delegate void ClickAction (Button btn);
+    public static event ClickAction OnBtnClicked;
+
+    /// <summary>
+    /// With no subscriber to the static event, the click is ignored.
+    /// </summary>
+    public void ButtonClick (Button btn) {
+        if (OnBtnClicked != null) {
+            OnBtnClicked (btn);
+        }
+    }
+}
