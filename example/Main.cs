@@ -36,14 +36,18 @@ public class Example {
 		GTObjectiveControl.OnOKClicked += () => Console.WriteLine ("Objective: OK pressed");
 		objective.OKButtonClick ();
 
-		GTLevelComplete.OnBtnClicked += btn => Console.WriteLine ("LevelComplete: " + btn.name);
-		GTLevelFail.OnBtnClicked += btn => Console.WriteLine ("LevelFail: " + btn.name);
-		GTPause.OnBtnClicked += btn => Console.WriteLine ("Pause: " + btn.name);
-		GTRateUS.OnBtnClicked += btn => Console.WriteLine ("RateUS: " + btn.name);
+		GTLevelComplete.OnBtnClicked += Pressed;
+		GTLevelFail.OnBtnClicked += Pressed;
+		GTPause.OnBtnClicked += Pressed;
+		GTRateUS.OnBtnClicked += Pressed;
 		new GTLevelComplete ().ButtonClick (new Button { name = "Next" });
 		new GTLevelFail ().ButtonClick (new Button { name = "Retry" });
 		new GTPause ().ButtonClick (new Button { name = "Resume" });
 		new GTRateUS ().ButtonClick (new Button { name = "Later" });
+	}
+
+	static void Pressed (Button btn) {
+		Console.WriteLine ("Pressed: " + btn.name);
 	}
 
 	static void Press (Action click) {

@@ -49,13 +49,19 @@ public class GTSettings : MonoBehaviour {
             PlayerPrefs.SetInt (GTConstants.kKEYISMUSICMUTE, 1);
             // Music is stopped or started here because the saved setting alone does not change
             // what is playing.
-            GTSoundManager.instance_.StopMusic ();
+            if (GTSoundManager.instance_ != null) {
+                GTSoundManager.instance_.StopMusic ();
+            }
         }
         else {
             PlayerPrefs.SetInt (GTConstants.kKEYISMUSICMUTE, 0);
-            GTSoundManager.instance_.PlayMusic (GTSoundManager.SoundName.MMMUSIC);
+            if (GTSoundManager.instance_ != null) {
+                GTSoundManager.instance_.PlayMusic (GTSoundManager.SoundName.MMMUSIC);
+            }
         }
-        GTSoundManager.instance_.PlayMusic (GTSoundManager.SoundName.BTNClickSFX);
+        if (GTSoundManager.instance_ != null) {
+            GTSoundManager.instance_.PlayMusic (GTSoundManager.SoundName.BTNClickSFX);
+        }
 
         UI_Update ();
     }

@@ -10,14 +10,12 @@ namespace UnityEngine {
 	public class Object { public string name; }
 
 	public class MonoBehaviour : Object {
-		// Runs the coroutine to its end at once; each WaitForSeconds waits in real time.
 		public void StartCoroutine (string methodName) {
 			IEnumerator routine = (IEnumerator)SendMessage (methodName);
 			while (routine.MoveNext ()) {
 			}
 		}
 
-		// Calls private methods too, as the engine calls Awake and Start.
 		public object SendMessage (string methodName) {
 			return GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke (this, null);
 		}

@@ -71,6 +71,9 @@ public class Tests {
 		settings_.MusicBtnClick ();
 		Check (GTConstants.kKEYISMUSICMUTE, 0, settings_.musicImg, 2);
 		Assert.True (sound_.musicSource.isPlaying);
+		GTSoundManager.instance_ = null;
+		settings_.MusicBtnClick ();
+		Check (GTConstants.kKEYISMUSICMUTE, 1, settings_.musicImg, 3);
 	}
 
 	[Fact]
