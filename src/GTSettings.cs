@@ -38,7 +38,7 @@ public class GTSettings : MonoBehaviour {
             PlayerPrefs.SetInt (GTConstants.kKEYISSOUNDMUTE, 0);
         }
         if (GTSoundManager.instance_ != null) {
-            GTSoundManager.instance_.PlayMusic (GTSoundManager.SoundName.BTNClickSFX);
+            GTSoundManager.instance_.PlaySound (GTSoundManager.SoundName.BTNClickSFX);
         }
         // Refreshes the icons only after the new value is written.
         UI_Update ();
@@ -56,11 +56,11 @@ public class GTSettings : MonoBehaviour {
         else {
             PlayerPrefs.SetInt (GTConstants.kKEYISMUSICMUTE, 0);
             if (GTSoundManager.instance_ != null) {
-                GTSoundManager.instance_.PlayMusic (GTSoundManager.SoundName.MMMUSIC);
+                GTSoundManager.instance_.PlaySound (GTSoundManager.SoundName.MMMUSIC);
             }
         }
         if (GTSoundManager.instance_ != null) {
-            GTSoundManager.instance_.PlayMusic (GTSoundManager.SoundName.BTNClickSFX);
+            GTSoundManager.instance_.PlaySound (GTSoundManager.SoundName.BTNClickSFX);
         }
 
         UI_Update ();

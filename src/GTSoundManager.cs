@@ -14,13 +14,13 @@ public class GTSoundManager : MonoBehaviour {
 	}
 
 	void Start () {
-		PlayMusic (SoundName.MMMUSIC);
+		PlaySound (SoundName.MMMUSIC);
 	}
 
 	/// <summary>
 	/// Nothing plays while its setting is muted.
 	/// </summary>
-	public void PlayMusic (SoundName name) {
+	public void PlaySound (SoundName name) {
 		if (name == SoundName.MMMUSIC) {
 			if (GTConstants.IsMusicOn()) {
 				musicSource.clip = clipList[(int)name];
